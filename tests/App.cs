@@ -28,6 +28,7 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("SLR_STUB_FAULTS", faults);
             Console.SetOut(TextWriter.Synchronized(log));
+            Mars.inPhoto.Core.Properties.Settings.Default.CameraSettingsVisible = false;
             Container = Program.BuildContainer();
             Form = (MainForm) Container.Resolve<Form>();
             Container.Resolve<MainFormPresenter>().Initialize();
@@ -48,6 +49,14 @@ namespace Tests
             return Form.MainMenu.Items.OfType<ToolStripMenuItem>()
                 .SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
                 .Single(item => item.Text == text);
+        }
+
+        /// <summary>
+        /// The open window of type T that the main window owns; null when there is none.
+        /// </summary>
+        public T Owned<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().SingleOrDefault(form => form.Owner == Form);
         }
 
         public Boolean PressKey(Control control, Keys keyData)
@@ -83,14 +92,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action once a form of type T is open, also inside a modal loop.
+        /// Runs the action once a form of type T (that fits which) is open, also inside a modal loop.
         /// </summary>
-        public static void OnForm<T>(Action<T> action) where T : Form
+        public static void OnForm<T>(Action<T> action, Func<T, Boolean> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
                 if (form != null)
                 {
                     timer.Dispose();

@@ -47,8 +47,9 @@ namespace ALRADOR.inPhoto.Slr.Gui
 
             builder.RegisterType<MainForm>().As<IMainForm, IInfoBarControls, Form>().SingleInstance();
             builder.Register(c => new ControlScheduler(c.Resolve<Form>())).As<IScheduler>().SingleInstance();
-            builder.RegisterType<CameraSettingsForm>().As<ICameraSettingsForm>();
-            builder.RegisterType<FatalErrorDialog>();
+            // These windows dispose of themselves when closed, or their user does.
+            builder.RegisterType<CameraSettingsForm>().As<ICameraSettingsForm>().ExternallyOwned();
+            builder.RegisterType<FatalErrorDialog>().ExternallyOwned();
             // The menu items with hot keys, which a hot key must not clash with.
             builder.Register(c => c.Resolve<HotKeyManager>().MenuItems);
             builder.RegisterType<MainFormPresenter>().PropertiesAutowired().SingleInstance();

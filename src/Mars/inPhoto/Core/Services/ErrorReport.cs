@@ -11,7 +11,7 @@ namespace Mars.inPhoto.Core.Services
     public class ErrorReport
     {
         private readonly Exception error;
-        private readonly DateTime time = DateTime.Now;
+        private readonly DateTime time = DateTime.UtcNow;
 
         public ErrorReport(Exception error)
         {

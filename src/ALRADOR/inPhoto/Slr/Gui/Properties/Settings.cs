@@ -8,6 +8,18 @@ namespace ALRADOR.inPhoto.Slr.Gui.Properties
     {
         public static Settings Default { get; } = (Settings) Synchronized(new Settings());
 
+        /// <summary>
+        /// Sets every setting to its value first: Mono's provider writes the unchanged ones empty.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("660, 100")]
         public Point CameraControlsLocation
