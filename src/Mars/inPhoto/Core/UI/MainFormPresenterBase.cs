@@ -22,7 +22,6 @@ namespace Mars.inPhoto.Core.UI
 
         protected MenuItemAdapter menuCamera;
         protected MenuItemAdapter miCaptureToClipboard;
-        private MenuItemAdapter menuOptions;
         private MenuItemAdapter miCameraSettings;
         private Boolean capturing;
 
@@ -57,7 +56,7 @@ namespace Mars.inPhoto.Core.UI
                 (s, e) => CaptureToClipboard()) { HotKey = (HotKey) CaptureToClipboardHotKey });
             menuCamera.Items.Add(miCameraSettings = new MenuItemAdapter(Resources.Main_CameraSettings, null,
                 (s, e) => CameraSettingsUI.Show()));
-            menuOptions = new MenuItemAdapter(Resources.Main_Options, null, null);
+            var menuOptions = new MenuItemAdapter(Resources.Main_Options, null, null);
             menuOptions.Items.Add(new MenuItemAdapter(Resources.Main_ZoomOptions, null,
                 (s, e) => ZoomOptionsFormFactory().ShowDialog(Form)));
             HotKeyManager.MenuItems.Add(miCaptureToClipboard);
