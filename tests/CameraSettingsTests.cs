@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ALRADOR.inPhoto.Slr.Gui;
+using Autofac;
+using Mars.inPhoto.Core.Services;
 using Xunit;
 using CoreSettings = Mars.inPhoto.Core.Properties.Settings;
 
@@ -66,17 +68,35 @@ namespace Tests
         }
 
         [Fact]
-        public void SettingsWindowOpensWhereItWasLastMovedAndForgetsBeingOpenWhenClosed()
+        public void SettingsWindowOpensWhereItWasLastMovedAndForgetsBeingOpenOnlyWhenTheUserClosesIt()
         {
             using (var app = new App())
             {
                 var form = OpenSettings(app);
                 Assert.True(CoreSettings.Default.CameraSettingsVisible);
                 form.Location = new Point(123, 45);
+                app.Container.Resolve<ICameraSettingsUI>().Close();
+                Assert.True(CoreSettings.Default.CameraSettingsVisible);
+
+                form = OpenSettings(app);
+                Assert.Equal(new Point(123, 45), form.Location);
                 form.Close();
                 Assert.False(CoreSettings.Default.CameraSettingsVisible);
+            }
+        }
 
-                Assert.Equal(new Point(123, 45), OpenSettings(app).Location);
+        [Fact]
+        public void SettingsWindowShowsATemperatureBeyondItsTrackbarWithoutChangingIt()
+        {
+            using (var app = new App())
+            {
+                var form = OpenSettings(app);
+                var device = app.Controller.Camera.Device;
+                device.SetColorTemperature(2500);
+                App.WaitFor(() => App.Find<TextBox>(form, "tbColorTemp").Text == "2500 K");
+                device.SetWhiteBalanceShift(new Point(1, 1));
+                App.WaitFor(() => App.Find<TextBox>(form, "tbWBShift").Text == "B-A: 1, M-G: 1");
+                Assert.Equal(2500u, device.ColorTemperature);
             }
         }
     }

@@ -114,9 +114,11 @@ namespace ALRADOR.inPhoto.Slr.Gui
           tbColorTemp.Text = string.Format(ColorTempFormat, camera.Device.ColorTemperature);
           tbrColorTemp.Enabled = true;
           // TrackBar.Value must lie within the designer range 2800–10000, or it throws
-          // ArgumentOutOfRangeException. A changed value also raises ValueChanged, which writes
-          // the temperature back to the camera.
-          tbrColorTemp.Value = (int)camera.Device.ColorTemperature;
+          // ArgumentOutOfRangeException, so a temperature outside it leaves the trackbar where it
+          // is. A changed value also raises ValueChanged, which writes the temperature back to the
+          // camera.
+          if (camera.Device.ColorTemperature >= tbrColorTemp.Minimum && camera.Device.ColorTemperature <= tbrColorTemp.Maximum)
+            tbrColorTemp.Value = (int)camera.Device.ColorTemperature;
         }
 
         tbWBShift.Text = camera.Device.WhiteBalanceShift.Fmt();
@@ -126,16 +128,16 @@ namespace ALRADOR.inPhoto.Slr.Gui
       tbAeMode.Enabled = isCameraNotNull;
       tbAFMode.Enabled = isCameraNotNull;
       tbColorTemp.Enabled = isCameraNotNull;
-      tbrColorTemp.Enabled = isCameraNotNull;
+      tbrColorTemp.Enabled = isCameraNotNull && camera.Device.ColorTemperature != 0;
       tbWBShift.Enabled = isCameraNotNull;
 
-      cbImageQuality.Enabled = isCameraNotNull;
-      cbWhiteBalance.Enabled = isCameraNotNull;
-      cbMeteringMode.Enabled = isCameraNotNull;
-      cbTv.Enabled = isCameraNotNull;
-      cbAv.Enabled = isCameraNotNull;
-      cbExpComp.Enabled = isCameraNotNull;
-      cbEvfAF.Enabled = isCameraNotNull;
+      cbImageQuality.Enabled = isCameraNotNull && cbImageQuality.Items.Count > 0;
+      cbWhiteBalance.Enabled = isCameraNotNull && cbWhiteBalance.Items.Count > 0;
+      cbMeteringMode.Enabled = isCameraNotNull && cbMeteringMode.Items.Count > 0;
+      cbTv.Enabled = isCameraNotNull && cbTv.Items.Count > 0;
+      cbAv.Enabled = isCameraNotNull && cbAv.Items.Count > 0;
+      cbExpComp.Enabled = isCameraNotNull && cbExpComp.Items.Count > 0;
+      cbEvfAF.Enabled = isCameraNotNull && cbEvfAF.Items.Count > 0;
       tbCheckAutoState.Enabled = isCameraNotNull;
 
       btnSetShift.Enabled = isCameraNotNull;

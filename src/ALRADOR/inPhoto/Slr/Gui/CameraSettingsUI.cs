@@ -18,6 +18,7 @@ namespace ALRADOR.inPhoto.Slr.Gui
         private readonly ApplicationController applicationController;
         private readonly Func<ICameraSettingsForm> createForm;
         private readonly Subject<bool> formVisible = new Subject<bool>();
+        private bool closingFromCode;
         
         public CameraSettingsUI(ApplicationController applicationController, Func<ICameraSettingsForm> createForm)
         {
@@ -46,7 +47,9 @@ namespace ALRADOR.inPhoto.Slr.Gui
 
         public void Close()
         {
+            closingFromCode = true;
             form?.Close();
+            closingFromCode = false;
         }
 
         public void SetLocked(Boolean locked)
@@ -96,8 +99,9 @@ namespace ALRADOR.inPhoto.Slr.Gui
 
         private void FormClosed(FormClosedEventArgs e)
         {
-            // Closes from code or at shutdown push nothing, so the last reported visibility stays.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // Closes from code report UserClosing too, so Close marks its own. They and closes at
+            // shutdown push nothing, so the last reported visibility stays.
+            if (e.CloseReason == CloseReason.UserClosing && !closingFromCode)
             {
                 formVisible.OnNext(false);
             }
