@@ -107,12 +107,10 @@ namespace ALRADOR.inPhoto.Slr.Gui
         if (camera.Device.ColorTemperature == 0)
         {
           tbColorTemp.Text = "";
-          tbrColorTemp.Enabled = false;
         }
         else
         {
           tbColorTemp.Text = string.Format(ColorTempFormat, camera.Device.ColorTemperature);
-          tbrColorTemp.Enabled = true;
           // TrackBar.Value must lie within the designer range 2800–10000, or it throws
           // ArgumentOutOfRangeException, so a temperature outside it leaves the trackbar where it
           // is. A changed value also raises ValueChanged, which writes the temperature back to the
@@ -151,18 +149,15 @@ namespace ALRADOR.inPhoto.Slr.Gui
 
     /// <summary>
     /// Mirrors one camera option list into a combo box and selects the active value. A null value
-    /// or a null or empty list clears the box and disables it.
+    /// or a null or empty list clears the box, which UpdateUI then leaves disabled.
     /// </summary>
     private static void UpdateComboBox(ComboBox cb, string[] opts, string activeVal)
     {
       if ((activeVal == null) || ((opts == null) || (opts.Length == 0)))
       {
         cb.Items.Clear();
-        cb.Enabled = false;
         return;
       }
-
-      cb.Enabled = true;
 
       var isNeedReloadItems = false;
       // Items are replaced only when the count or any item at the same position differs. An
