@@ -23,6 +23,7 @@ namespace SlrSdk
 
         private const Int32 MaxLensPosition = 100;
         private const Int32 MaxShift = 9;
+        private const UInt32 MinColorTemperature = 2500, MaxColorTemperature = 10000;
 
         private readonly List<String> faults =
             (Environment.GetEnvironmentVariable("SLR_STUB_FAULTS") ?? "").Split(',').ToList();
@@ -75,7 +76,7 @@ namespace SlrSdk
         public void SetExposureCompensation(String value) => Set("SetExposureCompensation", PropExposureCompensation, ref exposureCompensation, value, SupportedExposureCompensation.Contains(value));
         public void SetEvfAfMode(String value) => Set("SetEvfAfMode", PropEvfAfMode, ref evfAfMode, value, SupportedEvfAfMode.Contains(value));
         public void SetAutofocus(Boolean value) => Set("SetAutofocus", PropAutofocus, ref autofocus, value, true);
-        public void SetColorTemperature(UInt32 value) => Set("SetColorTemperature", PropColorTemperature, ref colorTemperature, value, value >= 2500 && value <= 10000);
+        public void SetColorTemperature(UInt32 value) => Set("SetColorTemperature", PropColorTemperature, ref colorTemperature, value, value >= MinColorTemperature && value <= MaxColorTemperature);
         public void SetWhiteBalanceShift(Point value) => Set("SetWhiteBalanceShift", PropWhiteBalanceShift, ref whiteBalanceShift, value, Math.Abs(value.X) <= MaxShift && Math.Abs(value.Y) <= MaxShift);
         public void SetBodyLcd(Boolean value) => Set("SetBodyLcd", PropBodyLcd, ref bodyLcd, value, true);
         public void PopUpFlash() => Set("PopUpFlash", PropFlash, ref flashUp, true, true);
@@ -123,7 +124,7 @@ namespace SlrSdk
             var picture = new Bitmap(640, 480);
             using (var graphics = Graphics.FromImage(picture))
             {
-                var warmth = (Int32) (colorTemperature - 2500) * 255 / 7500;
+                var warmth = (Int32) (colorTemperature - MinColorTemperature) * 255 / (Int32) (MaxColorTemperature - MinColorTemperature);
                 graphics.Clear(Color.FromArgb(255 - warmth / 2, 200, 128 + warmth / 2));
                 graphics.DrawString(String.Join("  ", imageQuality, tv, "f/" + av, exposureCompensation, whiteBalance),
                     SystemFonts.DefaultFont, Brushes.Black, 10, 10);
